@@ -2,6 +2,14 @@ using System;
 using UnityEngine;
 [Serializable]
 public partial class AnimationUV : MonoBehaviour {
+public int uvAnimationTileX;
+public int uvAnimationTileY;
+public float framesPerSecond;
+public bool play;
+public bool loop;
+public bool Hidewhenstopplaying;
+private float offsettime;
+private int index;
 public AnimationUV() {
 	uvAnimationTileX = 24;
 	uvAnimationTileY = 1;

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 [Serializable]
 public partial class AnimationUV2 : MonoBehaviour {
+public float speed;
 public AnimationUV2() {
 	speed = 0.5f;
 }

@@ -2,6 +2,10 @@ using System;
 using UnityEngine;
 [Serializable]
 public partial class ParticleSetting : MonoBehaviour {
+public float LightIntensityMult;
+public int LifeTime;
+public Vector3 PositionOffset;
+public bool RandomRotation;
 public ParticleSetting() {
 	LightIntensityMult = -0.5f;
 	LifeTime = 1;

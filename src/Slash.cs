@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 [Serializable]
 public partial class Slash : MonoBehaviour {
+public Vector3 speed;
 public Slash() {
 	speed = Vector3.one;
 }
