@@ -10,23 +10,20 @@ public virtual void Start (){
 	return;
 }
 public virtual void Update (){
-	float vx = renderer.material.mainTextureOffset.x + speed * Time.deltaTime;
-	Vector2 x = renderer.material.mainTextureOffset;
-	x.x = vx;
-	renderer.material.mainTextureOffset = x;
+	Vector2 offset = renderer.material.mainTextureOffset;
+	offset.x += speed * Time.deltaTime;
+	renderer.material.mainTextureOffset = offset;
 	// Offset past 1 wraps back to 0, so a positive speed scrolls continuously.
 	if (!(renderer.material.mainTextureOffset.x <= 1)) {
-		int vx_ = 0;
-		Vector2 x_ = renderer.material.mainTextureOffset;
-		x_.x = vx_;
-		renderer.material.mainTextureOffset = x_;
+		Vector2 wrapped = renderer.material.mainTextureOffset;
+		wrapped.x = 0;
+		renderer.material.mainTextureOffset = wrapped;
 	}
 	// Negative speed wraps from below 0 up to 1, keeping the offset in range.
 	if (!(renderer.material.mainTextureOffset.x >= 0)) {
-		int vx_ = 1;
-		Vector2 x_ = renderer.material.mainTextureOffset;
-		x_.x = vx_;
-		renderer.material.mainTextureOffset = x_;
+		Vector2 wrapped = renderer.material.mainTextureOffset;
+		wrapped.x = 1;
+		renderer.material.mainTextureOffset = wrapped;
 	}
 	return;
 }
